@@ -70,7 +70,7 @@ void *MapViewOfFile(void *hFileMappingObject, uint32_t dwDesiredAccess, uint32_t
     if (!v)
         return 0;
     int prot = (dwDesiredAccess & FILE_MAP_WRITE) ? PROT_READ | PROT_WRITE : PROT_READ;
-    v->addr = len ? mmap(0, len, prot, MAP_SHARED, fd, offset) : MAP_FAILED;
+    v->addr = mmap(0, len, prot, MAP_SHARED, fd, offset);
     if (v->addr == MAP_FAILED) {
         free(v);
         return 0;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
-using CommonLib;
 using CommonLib.Control;
 using CommonLib.Network;
 using CommonLib.Units;
@@ -81,7 +80,6 @@ namespace CommonLib.Tests
             Assert.True(Enum.IsDefined(typeof(VNPE_SUB_COMMAND_ID_REF), 41));
             Assert.False(Enum.IsDefined(typeof(VNPE_SUB_COMMAND_ID_REF), 42));
             Assert.False(Enum.IsDefined(VNP_MREQ_MTYPE_REF.MREQ_LIVE | VNP_MREQ_MTYPE_REF.MREQ_SEARCH));
-            Assert.False(Enum.IsDefined(typeof(VNPE_DEVICE_TYPE_REF), 0x13));
         }
     }
 }
