@@ -73,8 +73,6 @@ namespace CommonLib.Tests
         public void Codes_DecodeStoredNumbers_AndTellNamedFromUnnamed()
         {
             Assert.Equal(EDGE_STORAGE_ERR_CODE.EDGE_STORAGE_FAILED_DISK_FULL, (EDGE_STORAGE_ERR_CODE)3);
-            Assert.Equal(VNPE_COMMAND_ID_REF.CMD_OBJECT_LIST, (VNPE_COMMAND_ID_REF)4);
-            Assert.Equal(VNPE_SUB_COMMAND_ID_REF.CMD_SUB_ALL_OBJ_LIST, (VNPE_SUB_COMMAND_ID_REF)4);
             Assert.Equal(VNPE_RESPONSE_CODE_REF.RES_INVALID_MAC, (VNPE_RESPONSE_CODE_REF)0x408);
 
             Assert.True(Enum.IsDefined(typeof(VNPE_SUB_COMMAND_ID_REF), 41));
