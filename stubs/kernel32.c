@@ -13,7 +13,7 @@
 #include <sys/stat.h>
 #include <unistd.h>
 
-#define INVALID_HANDLE_VALUE 0xffffffffu
+#define INVALID_HANDLE_VALUE ((void *)(intptr_t)-1)
 #define FILE_MAP_WRITE 0x0002u
 
 /* Views still mapped, so that UnmapViewOfFile, which gets only the address, knows the length. */
@@ -30,7 +30,7 @@ static intptr_t open_section(const char *name, int flags)
 
 /* Only sections in the paging file (hFile INVALID_HANDLE_VALUE) with a name: creates the named
    section of the given size, zero-filled when new, or opens it when it exists. */
-void *CreateFileMapping(uint32_t hFile, uint32_t lpFileMappingAttributes, uint32_t flProtect,
+void *CreateFileMapping(void *hFile, uint32_t lpFileMappingAttributes, uint32_t flProtect,
                         uint32_t dwMaximumSizeHigh, uint32_t dwMaximumSizeLow, const char *lpName)
 {
     off_t size = (off_t)(((uint64_t)dwMaximumSizeHigh << 32) | dwMaximumSizeLow);

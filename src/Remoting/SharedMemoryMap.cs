@@ -82,7 +82,7 @@ namespace CommonLib.Remoting
         #region DLL_IMPORT
         [DllImport("kernel32.dll", SetLastError = true)]
         static extern IntPtr CreateFileMapping(
-            UInt32 hFile,
+            IntPtr hFile,
             UInt32 lpFileMappingAttributes,
             UInt32 flProtect,
             UInt32 dwMaximumSizeHigh,
@@ -173,11 +173,11 @@ namespace CommonLib.Remoting
                 m_hMemMap = OpenFileMapping(FILE_MAP_READ | FILE_MAP_WRITE, 0, strNameID);
                 if (m_hMemMap == IntPtr.Zero)
                 {
-                    // 0xffffffff is INVALID_HANDLE_VALUE, so the section lives in the paging file.
+                    // IntPtr(-1) is INVALID_HANDLE_VALUE, so the section lives in the paging file.
                     // Windows gives a new section zeroed memory, so the first read sees empty
                     // strings and result code 0.
                     m_hMemMap = CreateFileMapping(
-                        0xffffffff, 0, PAGE_READWRITE, 0,
+                        new IntPtr(-1), 0, PAGE_READWRITE, 0,
                         (UInt32)Marshal.SizeOf(typeof(SharedData)), strNameID);
                 }
                 // Size 0 maps the whole section. If both open and create failed, this yields zero

@@ -10,6 +10,12 @@ namespace CommonLib.Tests
     // One class, so these tests of the one shared block never run at the same time.
     public class SharedMemoryMapTests
     {
+        // With no section left from an earlier run, the first SharedMemoryMap here or in the example creates it.
+        static SharedMemoryMapTests()
+        {
+            File.Delete("/dev/shm/NET-iware_Pro[SharedData]");
+        }
+
         [Fact]
         public void AValueWrittenByTheExampleIsReadHere()
         {
